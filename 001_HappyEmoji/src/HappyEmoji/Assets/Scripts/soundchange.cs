@@ -1,0 +1,14 @@
+// This script is used to have the sound of background music 
+using UnityEngine;
+[System.Serializable]
+public class soundchange : MonoBehaviour {
+	public float soundnum;
+
+	public void Start() {
+		soundloop.destroysound1=soundnum;
+	}
+	
+	public void Update() {
+		soundloop.destroysound1=soundnum;
+	}
+}

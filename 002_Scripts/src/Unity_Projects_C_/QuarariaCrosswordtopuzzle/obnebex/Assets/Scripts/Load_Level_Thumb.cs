@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class Load_Level_Thumb : MonoBehaviour {
+
+	int Pack_No_Click;
+
+	int No_Of_Thumbs = 20;
+	GameObject Pack_No;
+	
+	void Start () 
+	{
+		Pack_No_Click = Pack_Selection.Pack_Selected;
+		
+		Pack_No = GameObject.Find("Pack_Number_Display");
+		
+		for(int i=0; i < No_Of_Thumbs; i++)
+		{
+			int j = ((Pack_No_Click - 1) * No_Of_Thumbs) + i;
+			
+			GameObject thumb_name = GameObject.Find ("Level_Thumb_" + (i+1));
+			Animator thumb_name_level = thumb_name.GetComponent<Animator>();
+
+			thumb_name_level.SetInteger("Level",j);
+
+			// fill Level_Index of Level Thumbs.
+			thumb_name.GetComponent<Level_Thumb_Info>().Level_Thumb_Index = j+1;
+			
+			
+			if(PlayerPrefs.GetInt("Level_Lock_" + (j+1)) == 1)
+			{
+				GameObject Tick_Mark = GameObject.Find("Tick_Mark_" + (i+1));
+				Tick_Mark.GetComponent<SpriteRenderer>().enabled = true;
+			}	
+			else
+			{
+				GameObject Tick_Mark = GameObject.Find("Tick_Mark_" + (i+1));
+				Tick_Mark.GetComponent<SpriteRenderer>().enabled = false;
+			}
+		}
+	}
+	
+	
+	void Update () 
+	{
+		Pack_No.GetComponent<TextMesh>().text = "PACK-"+ Pack_No_Click;	
+	}
+}
