@@ -186,7 +186,7 @@ namespace UnityEngine {
 		public bool enabled = true;
 		Material instance;
 
-		public Material material { get { return instance ?? (instance = new Material ()); } set { instance = value; } }
+		public Material material { get { return instance ?? (instance = new Material ()); } }
 		public override string ToString () { return GetType ().Name + " enabled " + enabled + " alpha " + material.color.a; }
 	}
 
