@@ -301,14 +301,14 @@ namespace UnityEngine {
 			}
 		}
 
-		static T Get<T> (string key, T empty) { object v; return Store.TryGetValue (key ?? "", out v) && v is T ? (T)v : empty; }
+		static T Get<T> (string key, T empty) { object v; return Store.TryGetValue (key, out v) && v is T ? (T)v : empty; }
 
 		public static int GetInt (string key) { return Get (key, 0); }
 		public static float GetFloat (string key) { return Get (key, 0f); }
 		public static string GetString (string key) { return Get (key, ""); }
-		public static void SetInt (string key, int value) { Store[key ?? ""] = value; }
-		public static void SetFloat (string key, float value) { Store[key ?? ""] = value; }
-		public static void SetString (string key, string value) { Store[key ?? ""] = value; }
+		public static void SetInt (string key, int value) { Store[key] = value; }
+		public static void SetFloat (string key, float value) { Store[key] = value; }
+		public static void SetString (string key, string value) { Store[key] = value; }
 		public static void DeleteAll () { store = new Dictionary<string, object> (); }
 
 		public static void Save ()

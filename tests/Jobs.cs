@@ -87,6 +87,7 @@ public class Jobs {
 		Load ("Game_Play");
 		Assert.Contains ("Flurry event: Attempt:1", log.ToString ());
 		Assert.Contains ("Flurry event: Attempt:2", log.ToString ());
+		Assert.Equal (2, PlayerPrefs.GetFloat ("Game_Play"));
 	}
 
 	[Fact]

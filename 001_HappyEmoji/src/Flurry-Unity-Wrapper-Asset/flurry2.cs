@@ -14,6 +14,7 @@ public class flurry2 : MonoBehaviour{
 	
 	
     public void Start(){
+        levelattempt=Application.loadedLevelName;
         attempt=1+PlayerPrefs.GetFloat(levelattempt);
         PlayerPrefs.SetFloat(levelattempt,attempt);
         PlayerPrefs.Save();	
