@@ -229,6 +229,10 @@ public class Jobs {
 		Assert.Equal (2, Letters (o => o.tag == "Unwanted_Letter").Length);
 		Assert.Equal (43, Get<Animator> ("Level_Image").GetInteger ("Level"));
 		Assert.Equal ("**************", Bottom_Grid_Generation.UserMadeWord);
+		Level_Selection.Level_No = 86;
+		Load ("Game_Play");
+		Assert.Equal (Sorted ("WARNERBROS"), Letters (o => o.tag != "Unwanted_Letter"));
+		Assert.Equal ("**********", Bottom_Grid_Generation.UserMadeWord);
 	}
 
 	[Fact]
