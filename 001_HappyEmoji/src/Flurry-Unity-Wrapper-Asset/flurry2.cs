@@ -9,19 +9,19 @@ public class flurry2 : MonoBehaviour{
 	
 	private string eventname;
     private float attempt;
-    private string levelattempt;
-    private float levelattemptname;
+    private string levelname;
+    private float levelattemptcount;
 	
 	
     public void Start(){
-        levelattempt=Application.loadedLevelName;
-        attempt=1+PlayerPrefs.GetFloat(levelattempt);
-        PlayerPrefs.SetFloat(levelattempt,attempt);
+        levelname=Application.loadedLevelName;
+        attempt=1+PlayerPrefs.GetFloat(levelname);
+        PlayerPrefs.SetFloat(levelname,attempt);
         PlayerPrefs.Save();	
 		
-		levelattemptname=PlayerPrefs.GetFloat(levelattempt);
-		FlurryManager.logEvent("Attempt:"+levelattemptname);
-        print("No of attempt:"+levelattemptname);
+		levelattemptcount=PlayerPrefs.GetFloat(levelname);
+		FlurryManager.logEvent("Attempt:"+levelattemptcount);
+        print("No of attempt:"+levelattemptcount);
 	}
 
         public void Update(){

@@ -5,10 +5,10 @@ public class soundchange : MonoBehaviour {
 	public float soundnum;
 
 	public void Start() {
-		soundloop.destroysound1=soundnum;
+		soundloop.soundnum=soundnum;
 	}
 	
 	public void Update() {
-		soundloop.destroysound1=soundnum;
+		soundloop.soundnum=soundnum;
 	}
 }

@@ -9,7 +9,7 @@ public class soundloop : MonoBehaviour {
 	 private float tim1; 
 	 private float tim2;
 	[System.NonSerialized]
-	public static float destroysound1;
+	public static float soundnum;
 
 	// Use this for initialization
 	public void Start() {
@@ -21,7 +21,7 @@ public class soundloop : MonoBehaviour {
 	}
 
 		public void FixedUpdate() {
-		if(destroysound1==1){
+		if(soundnum==1){
 			tim1+=1;
 			if(tim1==1){
 				audio.clip=sou1;
@@ -31,7 +31,7 @@ public class soundloop : MonoBehaviour {
 			
 			}
 		}
-		if(destroysound1==2){
+		if(soundnum==2){
 			tim2+=1;
 			if(tim2==1){
 				audio.clip=sou2;

@@ -88,8 +88,8 @@ public class Bottom_Grid_Generation : MonoBehaviour {
 			{
 				if(Word.Length <= (No_of_Row * No_of_Column))
 				{
-					char charecter = Word[i];
-					PlaceLevelCharacter(charecter);
+					char character = Word[i];
+					PlaceLevelCharacter(character);
 				}
 				else
 				{
@@ -118,9 +118,9 @@ public class Bottom_Grid_Generation : MonoBehaviour {
 
 	private void PlaceLevelCharacter (char pChar)
 	{
-		int red = Random.Range(0, No_of_Row * No_of_Column);
+		int randomIndex = Random.Range(0, No_of_Row * No_of_Column);
 		
-		Transform text = cellsList[red].transform.Find("Text");
+		Transform text = cellsList[randomIndex].transform.Find("Text");
 		string txt = text.GetComponent<TextMesh>().text;
 		
 		if(txt == "0")

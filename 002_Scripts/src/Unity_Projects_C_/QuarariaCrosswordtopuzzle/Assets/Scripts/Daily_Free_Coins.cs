@@ -10,7 +10,7 @@ public class Daily_Free_Coins : MonoBehaviour {
 	{
 		DateTime d1 = new DateTime (1988,6,10,5,0,0);
 		DateTime d2 = new DateTime (1988,6,11,5,0,0);
-		TimeSpan twoDays = d2 - d1;
+		TimeSpan oneDay = d2 - d1;
 		
 		string last_time_game_played_day = PlayerPrefs.GetString("Last_Time_Game_Played_Day_String");
 		
@@ -33,7 +33,7 @@ public class Daily_Free_Coins : MonoBehaviour {
 		
 		print("Day_Gap = " + Day_Gap);
 
-		if(Day_Gap >= twoDays)
+		if(Day_Gap >= oneDay)
 		{
 			string TodayString = Today.ToString();
 			

@@ -126,8 +126,8 @@ public class Hint_Button_RemoveUnwantedLetter : MonoBehaviour {
 			{
 				if(Word.Length <= (No_of_Row * No_of_Column))
 				{
-					char charecter = Word[i];
-					PlaceLevelCharacter(charecter);
+					char character = Word[i];
+					PlaceLevelCharacter(character);
 				}
 				else
 				{
@@ -157,9 +157,9 @@ public class Hint_Button_RemoveUnwantedLetter : MonoBehaviour {
 	
 	void PlaceLevelCharacter (char pChar)
 	{
-		int red = Random.Range(0, No_of_Row * No_of_Column);
+		int randomIndex = Random.Range(0, No_of_Row * No_of_Column);
 		
-		Transform text = cellsList[red].transform.Find("Text");
+		Transform text = cellsList[randomIndex].transform.Find("Text");
 		string txt = text.GetComponent<TextMesh>().text;
 		
 		if(txt == "0")

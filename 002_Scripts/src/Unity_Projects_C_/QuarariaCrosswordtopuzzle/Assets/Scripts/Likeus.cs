@@ -12,7 +12,7 @@ public class Likeus : MonoBehaviour {
 	public Animator Likeus_Anim;
 	int increase_coin = 50;
 	
-	string RATE_US_MARKET_LINK = "https://www.facebook.com/wordgamestudio";
+	string LIKE_US_PAGE_LINK = "https://www.facebook.com/wordgamestudio";
 	public AudioClip TabSound;
 	
 	public void Start ()
@@ -82,7 +82,7 @@ public class Likeus : MonoBehaviour {
 		{	
 			Likeus_Panel.transform.position = new Vector3(Likeus_Panel.transform.position.x, -30f, Likeus_Panel.transform.position.z);
 
-			Application.OpenURL (RATE_US_MARKET_LINK);
+			Application.OpenURL (LIKE_US_PAGE_LINK);
 			
 			int coin = PlayerPrefs.GetInt ("coin_count");
 			coin += increase_coin;

@@ -5,25 +5,25 @@ public class Load_Level_Thumb : MonoBehaviour {
 	int Pack_No_Click;
 
 	int No_Of_Thumbs = 20;
-	GameObject Pack_No;
+	GameObject Pack_No_Display;
 	
 	void Start () 
 	{
 		Pack_No_Click = Pack_Selection.Pack_Selected;
 		
-		Pack_No = GameObject.Find("Pack_Number_Display");
+		Pack_No_Display = GameObject.Find("Pack_Number_Display");
 		
 		for(int i=0; i < No_Of_Thumbs; i++)
 		{
 			int j = ((Pack_No_Click - 1) * No_Of_Thumbs) + i;
 			
-			GameObject thumb_name = GameObject.Find ("Level_Thumb_" + (i+1));
-			Animator thumb_name_level = thumb_name.GetComponent<Animator>();
+			GameObject thumb = GameObject.Find ("Level_Thumb_" + (i+1));
+			Animator thumb_anim = thumb.GetComponent<Animator>();
 
-			thumb_name_level.SetInteger("Level",j);
+			thumb_anim.SetInteger("Level",j);
 
 			// fill Level_Index of Level Thumbs.
-			thumb_name.GetComponent<Level_Thumb_Info>().Level_Thumb_Index = j+1;
+			thumb.GetComponent<Level_Thumb_Info>().Level_Thumb_Index = j+1;
 			
 			
 			if(PlayerPrefs.GetInt("Level_Lock_" + (j+1)) == 1)
@@ -42,6 +42,6 @@ public class Load_Level_Thumb : MonoBehaviour {
 	
 	void Update () 
 	{
-		Pack_No.GetComponent<TextMesh>().text = "PACK-"+ Pack_No_Click;	
+		Pack_No_Display.GetComponent<TextMesh>().text = "PACK-"+ Pack_No_Click;	
 	}
 }
