@@ -10,9 +10,8 @@ public class stopsound : MonoBehaviour {
 	public GameObject bgtexture2; // To show when the sound is off.
 	
 	public void Start() {
-		float a = vol;  // apha value of the sound
 		Color c = bgtexture1.renderer.material.color;
-		c.a=a;
+		c.a=vol;  // alpha value of the sound
 		bgtexture1.renderer.material.color=c;
 	    soundck=(int)(PlayerPrefs.GetFloat("soundck")+1);
 		PlayerPrefs.SetFloat("soundck",soundck);
@@ -40,14 +39,12 @@ public class stopsound : MonoBehaviour {
 			PlayerPrefs.SetFloat("vol",vol);
 			PlayerPrefs.Save();
 			
-			float a = 1;
 			Color c = bgtexture1.renderer.material.color;
-			c.a=a;
+			c.a=1;
 			bgtexture1.renderer.material.color=c;
 			
-			float a1 = 0;
 			Color c1 = bgtexture2.renderer.material.color;
-			c1.a=a1;
+			c1.a=0;
 			bgtexture2.renderer.material.color=c1;
 			
 			
@@ -59,14 +56,12 @@ public class stopsound : MonoBehaviour {
 			PlayerPrefs.Save();
 			
 			
-			float a2 = 0;
 			Color c2 = bgtexture1.renderer.material.color;
-			c2.a=a2;
+			c2.a=0;
 			bgtexture1.renderer.material.color=c2;
 			
-			float a3 = 1;
 			Color c3 = bgtexture2.renderer.material.color;
-			c3.a=a3;
+			c3.a=1;
 			bgtexture2.renderer.material.color=c3;
 			
 			

@@ -16,8 +16,7 @@ public class Daily_Free_Coins : MonoBehaviour {
 		
 		if(last_time_game_played_day == string.Empty || last_time_game_played_day == null)
 		{
-			DateTime min_Time_value = DateTime.MinValue;
-			string Min_Time = min_Time_value.ToString();
+			string Min_Time = DateTime.MinValue.ToString();
 			
 			PlayerPrefs.SetString("Last_Time_Game_Played_Day_String",Min_Time);
 			PlayerPrefs.Save();

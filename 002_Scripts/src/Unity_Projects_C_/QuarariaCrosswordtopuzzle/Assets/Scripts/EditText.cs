@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class EditText : MonoBehaviour 
 {
@@ -8,8 +7,6 @@ public class EditText : MonoBehaviour
 	private TextMesh btnName;
 	
 	private int charactersLimit = 8;
-	
-	private static Dictionary <string, int> jn;
 
 	void Start()
 	{

@@ -109,9 +109,7 @@ public class Hint_Button_FillAnyLetter : MonoBehaviour {
 			}
 			else
 			{
-				string Word_Char_In_String = new string(Word_Char,1);
-				
-				str += Word_Char_In_String;
+				str += Word_Char;
 			}
 			
 		}

@@ -80,8 +80,7 @@ public class Hint_Button_RevealAnswer : MonoBehaviour {
 		int BreakIndex = Bottom_Grid_Generation.Word_Break_Array[Level_Selection.Level_No];
 		if(BreakIndex != 98)	// it means it has a break in the word like CARTOONNETWORK, etc.
 		{
-			char[] target_char1 = word.ToCharArray(0, BreakIndex);
-			string string_one = new string(target_char1); 
+			string string_one = word.Substring(0, BreakIndex);
 			
 			string string_two = word.Substring(BreakIndex); 
 			
