@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// One test a job of ../shared/JOBS.md, played in the Player's scenes through the stand-in's loop.
+// One test a job of the game, played in the Player's scenes through the stand-in's loop.
 public class Jobs {
 
 	static Jobs () { Scenes.Register (); }
